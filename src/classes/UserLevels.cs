@@ -1,0 +1,23 @@
+namespace WindowsBasedHostingWebClient.classes
+{
+	using System.DirectoryServices;
+	using System.Web.Services;
+	using WindowsBasedHostingWebClient.Utilities;
+
+
+
+	/// <summary>
+	/// User Levels
+	/// </summary>
+	public enum UserLevels
+	{
+		/// <summary>
+		/// Order sets the underlying values, starting at 0 here; reordering changes stored or
+		/// compared numbers.
+		/// </summary>
+		DomainAdmin,
+		ResellerAdmin,
+		CustomerAdmin,
+		Customer
+	}
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Xml;
+using WindowsBasedHostingWebClient.classes;
+
+
+
+
+
+namespace WindowsBasedHostingWebClient.pages
+{
+	/// <summary>
+	/// Page with no inputs. It lists the services of the current customer container.
+	/// </summary>
+	public class QueryServicesByCustomer : WindowsBasedHostingWebClient.classes.BasePage
+	{
+		protected Button btnSubmit;
+		protected Xml mpsResponse;
+		protected HtmlGenericControl lblDone;
+		protected HtmlGenericControl lblErr;
+		protected HtmlGenericControl lblMsg;
+		protected WindowsBasedHostingWebClient.ucontrols.nav NavBarMain;
+
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			NavBarMain.DisplayNavItem = WindowsBasedHostingWebClient.ucontrols.nav.NavItems.General;
+			lblErr.InnerText = "";
+			lblDone.InnerText = "";
+			lblMsg.InnerHtml = "";
+		}
+
+		private void btnSubmit_Click(object sender, EventArgs e)
+		{
+			WBH.WindowsBasedHosting objWebService = new WBH.WindowsBasedHosting();
+			objWebService.Credentials = GetCredentials();
+			XmlDocument myDoc = new XmlDocument();
+			string parentContainerDN =  this.GetContainer(CurrentCustomer, CurrentReseller);
+			
+			// The results appear only when ShowXMLResponse is on. Otherwise the page shows just
+			// the success or error label.
+			string xmlResult = 	objWebService.QueryServicesByCustomer(parentContainerDN,PreferredDC,true);
+				
+			if(this.ShowXMLResponse == true)
+			{
+				lblMsg.InnerHtml = mpsResponseHeaderLabel;
+				// LoadXml throws on a reply that is not well-formed XML.
+				myDoc.LoadXml(xmlResult);
+				mpsResponse.Document = myDoc;
+			}
+			
+			if(GetResponseError(xmlResult).Length > 0)
+			{
+				lblErr.InnerText	= ErrorMessage;
+				lblMsg.InnerHtml	+= "<br>Error: " + HttpUtility.HtmlEncode(GetResponseError(xmlResult));
+			}
+			else
+			{
+				lblDone.InnerText = SuccessMessage;
+			}
+		}
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		Required method for Designer support - do not modify
+		///		the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+			this.btnSubmit.Click += new System.EventHandler(this.btnSubmit_Click);
+		}
+		#endregion
+
+	}
+}
