@@ -2,7 +2,6 @@ namespace WindowsBasedHostingWebClient.classes
 {
 	using System.DirectoryServices;
 	using System.Web.Services;
-	using WindowsBasedHostingWebClient.Utilities;
 
 
 

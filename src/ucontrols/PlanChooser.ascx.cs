@@ -12,8 +12,6 @@ using WindowsBasedHostingWebClient.classes;
 
 namespace WindowsBasedHostingWebClient.ucontrols {
 
-	public delegate void PlanDelegate();
-
 	/// <summary>
 	/// Dropdown of enabled plans with one button that raises AddPlanClick, or EditPlanClick once
 	/// EditMode has been set to true.

@@ -1,0 +1,1 @@
+<%@ Page Language="c#" Inherits="WindowsBasedHostingWebClient._Default" %>

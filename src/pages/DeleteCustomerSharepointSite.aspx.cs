@@ -1,0 +1,97 @@
+using System;
+using System.Security;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Text;
+using System.Xml;
+
+
+namespace WindowsBasedHostingWebClient.pages
+{
+	/// <summary>
+	/// Page that deletes a customer SharePoint site through the service.
+	/// </summary>
+	public class DeleteCustomerSharepointSite : WindowsBasedHostingWebClient.classes.BasePage
+	{
+		protected RequiredFieldValidator RequiredFieldValidator1;
+		protected TextBox txtSiteName;
+		protected Button btnSubmit;
+		protected Xml mpsResponse;
+		protected HtmlGenericControl lblDone;
+		protected HtmlGenericControl lblErr;
+		protected HtmlGenericControl lblMsg;
+		protected WindowsBasedHostingWebClient.ucontrols.nav NavBarMain;
+
+		private static string _siteName = String.Empty;
+
+		public static string SiteName
+		{
+			get { return _siteName; }
+			set { _siteName = value; }
+		}
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			NavBarMain.DisplayNavItem = WindowsBasedHostingWebClient.ucontrols.nav.NavItems.SharepointHosting;
+			lblErr.InnerText = "";
+			lblDone.InnerText = "";
+			lblMsg.InnerHtml = "";
+
+			if ( _siteName != String.Empty  )
+			{
+				txtSiteName.Text = _siteName;
+			}
+		}
+
+		private void btnSubmit_Click(object sender, EventArgs e)
+		{
+			WBH.WindowsBasedHosting objWebService = new WBH.WindowsBasedHosting();
+			objWebService.Credentials = GetCredentials();
+			XmlDocument myDoc = new XmlDocument();
+			string parentContainerDN =  this.GetContainer(CurrentCustomer, CurrentReseller);
+
+			string xmlResult = 	objWebService.DeleteCustomerSharepointSite(parentContainerDN,txtSiteName.Text,PreferredDC,true);
+
+			if(this.ShowXMLResponse == true)
+			{
+				lblMsg.InnerHtml = mpsResponseHeaderLabel;
+				myDoc.LoadXml(xmlResult);
+				mpsResponse.Document = myDoc;
+			}
+			
+			if(GetResponseError(xmlResult).Length > 0)
+			{
+				lblErr.InnerText	= ErrorMessage;
+				lblMsg.InnerHtml	+= "<br>Error: " + HttpUtility.HtmlEncode(GetResponseError(xmlResult));
+			}
+			else
+			{
+				lblDone.InnerText = SuccessMessage;
+			}
+		}
+
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		Required method for Designer support - do not modify
+		///		the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+			this.btnSubmit.Click += new System.EventHandler(this.btnSubmit_Click);
+		}
+		#endregion
+
+	}
+}
