@@ -76,8 +76,8 @@ class Browser:
 
     def control(self, id_end):
         """The name of the control whose id ends with id_end."""
-        m = re.search(r'name="([^"]*)"[^>]*id="[^"]*%s"' % re.escape(id_end), self.page)
-        return m.group(1)
+        tag = re.search(r'<[^>]*id="[^"]*%s"[^>]*>' % re.escape(id_end), self.page).group(0)
+        return re.search(r'name="([^"]*)"', tag).group(1)
 
     def submit(self, button=None, target=None, **values):
         """Posts the form back: values are keyed by the end of the control's id."""
