@@ -108,6 +108,17 @@ class Browser:
         m = re.search(r'id="[^"]*%s"[^>]*>(.*?)</' % re.escape(id_end), self.page, re.S)
         return html.unescape(m.group(1)).strip() if m else None
 
+    def reply(self):
+        return re.search(r'<response>.*?</response>', self.page, re.S).group(0)
+
+    def error(self):
+        return self.text().split('Error:')[1].strip()
+
+    def grid(self, command):
+        """The event target of a grid button, or None when the grid does not show it."""
+        m = re.search(r"__doPostBack\(&#39;([^&]*)&#39;,&#39;&#39;\)\">%s<" % command, self.page)
+        return m and m.group(1)
+
     def visible(self, id_end):
         return re.search(r'id="[^"]*%s"' % re.escape(id_end), self.page) is not None
 

@@ -4,25 +4,17 @@ import re
 from conftest import Browser
 
 
-def reply(browser):
-    return re.search(r'<response>.*?</response>', browser.page, re.S).group(0)
-
-
-def error(browser):
-    return browser.text().split('Error:')[1].strip()
-
-
 def test_create_reseller_organization(admin):
     admin.act_at()
     admin.open('pages/CreateResellerOrganization.aspx')
     admin.submit('btnSubmit', txtOrgName='northwind', txtDescription='Northwind Traders',
                  txtStreet='1 Main Street', txtCity='Seattle')
     assert admin.label('lblDone') and not admin.label('lblErr')
-    assert '<org name="northwind"' in reply(admin)
+    assert '<org name="northwind"' in admin.reply()
 
     admin.submit('btnSubmit', txtOrgName='northwind', txtDescription='Northwind Traders')
     assert admin.label('lblErr') and not admin.label('lblDone')
-    assert error(admin).startswith('The organization northwind already exists.')
+    assert admin.error().startswith('The organization northwind already exists.')
 
 
 def create_user(browser, name, admin_box):
@@ -37,7 +29,7 @@ def test_create_user_at_reseller(admin):
     assert re.findall(r'<option[^>]*>([^<]*)<', admin.page) == ['.com', '.net', '.org']
     create_user(admin, 'alice', True)
     assert admin.label('lblDone')
-    assert 'name="alice@contoso.com"' in reply(admin)
+    assert 'name="alice@contoso.com"' in admin.reply()
 
     alice = Browser('alice@contoso.com')
     alice.open('pages/home.aspx')
@@ -46,12 +38,12 @@ def test_create_user_at_reseller(admin):
 
     create_user(admin, 'alice', True)
     assert admin.label('lblErr')
-    assert error(admin).startswith('The user alice@contoso.com already exists.')
+    assert admin.error().startswith('The user alice@contoso.com already exists.')
 
 
 def test_user_without_administrator_box_is_a_customer(fabrikam):
     create_user(fabrikam, 'erin', False)
-    assert 'level="Customer"' in reply(fabrikam)
+    assert 'level="Customer"' in fabrikam.reply()
     assert Browser('erin@contoso.com').open('').url.endswith('/pages/security.htm')
 
 
@@ -61,11 +53,11 @@ def test_delete_user(admin):
     admin.open('pages/DeleteUser.aspx')
     admin.submit('btnSubmit', txtUser='carol', drpTopDomain='.com')
     assert admin.label('lblDone')
-    assert 'name="carol@contoso.com"' in reply(admin)
+    assert 'name="carol@contoso.com"' in admin.reply()
 
     admin.submit('btnSubmit', txtUser='carol', drpTopDomain='.com')
     assert admin.label('lblErr')
-    assert error(admin).startswith('The user carol does not exist.')
+    assert admin.error().startswith('The user carol does not exist.')
 
 
 def test_query_plans(admin):

@@ -65,6 +65,8 @@ def test_section_links_reach_their_pages(admin):
     targets = re.findall(r'WebForm_DoPostback\(&quot;[^&]*&quot;,&quot;&quot;,&quot;([^&]*)&quot;', admin.page)
     assert set(targets) == {'general.aspx', 'WebHosting.aspx', 'SharepointHosting.aspx',
                             'ModifyCustomerDatabaseFile.aspx', 'DNSHosting.aspx', 'QueryPlans.aspx'}
-    admin.url = admin.url.replace('home.aspx', 'general.aspx')
-    assert admin.submit(target='NavBarMain$lnkGeneral').status_code == 200
-    assert admin.label('lblUserName') == 'administrator'
+    home = admin.page
+    for target in targets:
+        admin.page, admin.url = home, admin.url.rsplit('/', 1)[0] + '/' + target
+        assert admin.submit(target='NavBarMain$lnkGeneral').status_code == 200
+        assert admin.label('lblUserName') == 'administrator'

@@ -1,0 +1,19 @@
+<%@ Page Language="c#" Inherits="WindowsBasedHostingWebClient.pages.DeleteCustomerSharepointSite" %>
+<html>
+<head><title>Delete SharePoint Site</title></head>
+<body>
+<form id="frmMain" runat="server">
+	<uc:Header id="ucHeader" runat="server" />
+	<uc:nav id="NavBarMain" runat="server" />
+	<h2>Delete SharePoint Site</h2>
+	<table>
+		<tr><td>Site name</td><td><asp:TextBox id="txtSiteName" runat="server" /> <asp:RequiredFieldValidator id="RequiredFieldValidator1" runat="server" ControlToValidate="txtSiteName" ErrorMessage="Site name is required." /></td></tr>
+	</table>
+	<asp:Button id="btnSubmit" runat="server" Text="Delete" />
+	<span id="lblDone" runat="server" class="done"></span>
+	<span id="lblErr" runat="server" class="error"></span>
+	<div id="lblMsg" runat="server"></div>
+	<asp:Xml id="mpsResponse" runat="server" />
+</form>
+</body>
+</html>

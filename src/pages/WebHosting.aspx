@@ -1,0 +1,24 @@
+<%@ Page Language="c#" Inherits="WindowsBasedHostingWebClient.pages.WebHosting" %>
+<html>
+<head><title>Web Hosting</title></head>
+<body>
+<form id="frmMain" runat="server">
+	<uc:Header id="ucHeader" runat="server" />
+	<uc:nav id="NavBarMain" runat="server" />
+	<h2>Web Hosting</h2>
+	<p>
+		<asp:Literal id="litPlan" runat="server" Text="Web hosting plan:" />
+		<asp:Literal id="litNoPlan" runat="server" Text="The customer has no web hosting plan. Choose one:" />
+		<asp:Literal id="litPlanName" runat="server" />
+		<uc:PlanChooser id="ucPlans" runat="server" Filter="WebHosting" />
+		<asp:Button id="btnRemove" runat="server" Text="Remove plan" CausesValidation="false" />
+	</p>
+	<uc:Grid id="ucGrid" runat="server" />
+	<asp:Literal id="litNoData" runat="server" Text="The customer has no web sites." Visible="false" />
+	<span id="lblDone" runat="server" class="done"></span>
+	<span id="lblErr" runat="server" class="error"></span>
+	<div id="lblMsg" runat="server"></div>
+	<asp:Xml id="mpsResponse" runat="server" />
+</form>
+</body>
+</html>
