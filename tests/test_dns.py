@@ -20,7 +20,7 @@ def test_dns_section_and_zones(fabrikam):
     assert fabrikam.label('lblDone') and 'master="192.0.2.1"' in fabrikam.reply()
     fabrikam.submit('btnSubmit', txtName='contoso-zone.org', radSecondary='radSecondary', txtMaster='', **CONTEXT)
     assert 'needs the address of its master' in fabrikam.page
-    assert fabrikam.error().startswith('A secondary zone needs the IpAddr of its master.')
+    assert not fabrikam.label('lblErr') and '<response>' not in fabrikam.page
 
 
 def test_primary_zone_with_master_fails_validation(fabrikam):

@@ -40,6 +40,11 @@ def test_create_user_at_reseller(admin):
     assert admin.label('lblErr')
     assert admin.error().startswith('The user alice@contoso.com already exists.')
 
+    # the service's error is shown as the text it holds
+    create_user(admin, 'tom&amp;jerry', False)
+    create_user(admin, 'tom&amp;jerry', False)
+    assert admin.error().startswith('The user tom&amp;jerry@contoso.com already exists.')
+
 
 def test_user_without_administrator_box_is_a_customer(fabrikam):
     create_user(fabrikam, 'erin', False)

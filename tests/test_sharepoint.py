@@ -34,6 +34,8 @@ def test_remove_users(fabrikam):
     fabrikam.submit('btnSubmit', txtOrgName='fabrikam', txtRoleName='Readers', txtUPN='user@fabrikam.com')
     assert fabrikam.label('lblErr')
     assert fabrikam.error().startswith('The user user@fabrikam.com is not in the role Readers.')
+    fabrikam.submit('btnSubmit', txtSiteName='wiki')
+    assert fabrikam.error().startswith('The site wiki does not exist.')
 
 
 def test_customer_admin_sees_sites_only():

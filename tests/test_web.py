@@ -1,6 +1,8 @@
 """Web hosting: plans, web sites and their grid, acting at contoso / fabrikam (the tests run in order)."""
 import re
 
+from conftest import Browser
+
 SITE = dict(txtOrgName='fabrikam', txtWebServerName='web01', txtWebRootShare=r'\\web01\www',
             txtWebRootPath=r'd:\www', txtPort='80', txtHeader='www.fabrikam.com', txtWebSiteName='www',
             txtAnnPword='anonymous', chkAutoStart='on', drpAlgo='RoundRobin')
@@ -40,6 +42,10 @@ def test_web_hosting_plan(fabrikam):
 
 def test_create_web_site_lists_it_in_the_grid(fabrikam):
     fabrikam.open('pages/CreateCustomerWebSite.aspx')
+    fabrikam.submit('btnSubmit', **dict(SITE, txtWebSiteName=''))
+    assert 'Web site name is required.' in fabrikam.page
+    assert not fabrikam.label('lblErr') and '<response>' not in fabrikam.page
+
     fabrikam.submit('btnSubmit', **SITE)
     assert fabrikam.label('lblDone')
     assert 'state="Started"' in fabrikam.reply()
@@ -56,6 +62,11 @@ def test_grid_commands(fabrikam):
     assert 'value="www"' in re.search(r'<input[^>]*txtWebSiteName[^>]*>', fabrikam.page).group(0)
     fabrikam.submit('btnSubmit', txtPort='80', txtAnnPword='anonymous', txtMegaBytes='500')
     assert fabrikam.label('lblDone') and 'megaBytes="500"' in fabrikam.reply()
+    fabrikam.submit('btnSubmit', txtWebSiteName='blog', txtPort='80', txtAnnPword='anonymous')
+    assert fabrikam.error().startswith('The web site blog does not exist.')
+    other = Browser('admin@contoso.com')
+    other.open('pages/ModifyCustomerWebSite.aspx')
+    assert 'value=' not in re.search(r'<input[^>]*txtWebSiteName[^>]*>', other.page).group(0)
 
     fabrikam.open('pages/WebHosting.aspx')
     fabrikam.submit(target=fabrikam.grid('Control'))

@@ -28,12 +28,12 @@ namespace WindowsBasedHostingWebClient.pages
 		protected HtmlGenericControl lblMsg;
 		protected WindowsBasedHostingWebClient.ucontrols.nav NavBarMain;
 
-		private static string _siteName = String.Empty;
+		private const string SiteNameKey = "AddUsersToSharepointSiteRole.SiteName";
 
 		public static string SiteName
 		{
-			get { return _siteName; }
-			set { _siteName = value; }
+			get { return HttpContext.Current.Session[SiteNameKey] as string ?? String.Empty; }
+			set { HttpContext.Current.Session[SiteNameKey] = value; }
 		}
 		private void Page_Load(object sender, System.EventArgs e)
 		{
@@ -42,14 +42,17 @@ namespace WindowsBasedHostingWebClient.pages
 			lblDone.InnerText = "";
 			lblMsg.InnerHtml = "";
 
-			if ( _siteName != String.Empty  )
+			if ( !IsPostBack && SiteName != String.Empty  )
 			{
-				txtSiteName.Text = _siteName;
+				txtSiteName.Text = SiteName;
 			}
 		}
 
 		private void btnSubmit_Click(object sender, EventArgs e)
 		{
+			if (!IsValid)
+				return;
+
 			WBH.WindowsBasedHosting objWebService = new WBH.WindowsBasedHosting();
 			objWebService.Credentials = GetCredentials();
 			XmlDocument myDoc = new XmlDocument();

@@ -71,6 +71,9 @@ namespace WindowsBasedHostingWebClient.pages
 
 		private void btnSubmit_Click(object sender, System.EventArgs e)
 		{
+			if (!IsValid)
+				return;
+
 			//get the proxy
 			WindowsBasedHosting proxy = new WindowsBasedHosting();
 			proxy.Credentials = GetCredentials();
@@ -152,7 +155,7 @@ namespace WindowsBasedHostingWebClient.pages
 
 				//put the error message into the status area
 				lblMsg.InnerHtml += "<br>Error: " 
-					+ GetResponseError(sXML);
+					+ HttpUtility.HtmlEncode(GetResponseError(sXML));
 			}
 			else
 			{

@@ -46,6 +46,9 @@ namespace WindowsBasedHostingWebClient.pages
 
 		private void btnSubmit_Click(object sender, System.EventArgs e)
 		{
+			if (!IsValid)
+				return;
+
 			//get the proxy
 			WindowsBasedHosting proxy = new WindowsBasedHosting();
 			proxy.Credentials = GetCredentials();
@@ -93,7 +96,7 @@ namespace WindowsBasedHostingWebClient.pages
 
 				//put the error message into the status area
 				lblMsg.InnerHtml += "<br>Error: " 
-					+ GetResponseError(sXML);
+					+ HttpUtility.HtmlEncode(GetResponseError(sXML));
 			}
 			else
 			{

@@ -82,6 +82,9 @@ namespace WindowsBasedHostingWebClient.pages
 
 		private void btnSubmit_Click(object sender, System.EventArgs e)
 		{
+			if (!IsValid)
+				return;
+
 			//see if the button says select record type then the user
 			//  needs to select a record type, else, bind the panels
 			if (this.drpRRType.Enabled)
@@ -187,7 +190,7 @@ namespace WindowsBasedHostingWebClient.pages
 
 				//put the error message into the status area
 				lblMsg.InnerHtml += "<br>Error: " 
-					+ GetResponseError(sXML);
+					+ HttpUtility.HtmlEncode(GetResponseError(sXML));
 			}
 			else
 			{

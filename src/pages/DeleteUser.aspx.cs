@@ -40,6 +40,9 @@ namespace WindowsBasedHostingWebClient.pages
 
 		private void btnSubmit_Click(object sender, EventArgs e)
 		{
+			if (!IsValid)
+				return;
+
 			WBH.WindowsBasedHosting objWebService = new WBH.WindowsBasedHosting();
 			objWebService.Credentials = GetCredentials();
 			XmlDocument myDoc = new XmlDocument();

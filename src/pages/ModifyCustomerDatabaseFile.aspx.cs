@@ -33,15 +33,14 @@ namespace WindowsBasedHostingWebClient.pages
 		protected WindowsBasedHostingWebClient.ucontrols.nav NavBarMain;
 		
 		/// <summary>
-		/// The field is static, so it is shared by every user and request in the application, not
-		/// per session.
+		/// Kept in the user's session, so each user has a value of their own.
 		/// </summary>
-		private static string _dbName = String.Empty;
+		private const string DBNameKey = "ModifyCustomerDatabaseFile.DBName";
 
 		public static string DBName
 		{
-			get { return _dbName; }
-			set { _dbName = value; }
+			get { return HttpContext.Current.Session[DBNameKey] as string ?? String.Empty; }
+			set { HttpContext.Current.Session[DBNameKey] = value; }
 		}
 		private void Page_Load(object sender, System.EventArgs e)
 		{
@@ -50,16 +49,18 @@ namespace WindowsBasedHostingWebClient.pages
 			lblDone.InnerText = "";
 			lblMsg.InnerHtml = "";
 
-			// When a name was stored, it overwrites the text box on every load, including
-			// postbacks, replacing what the user typed.
-			if ( _dbName != String.Empty  )
+			// When a name was stored, it fills the text box when the page is first loaded.
+			if ( !IsPostBack && DBName != String.Empty  )
 			{
-				txtDatabaseName.Text = _dbName;
+				txtDatabaseName.Text = DBName;
 			}
 		}
 
 		private void btnSubmit_Click(object sender, EventArgs e)
 		{
+			if (!IsValid)
+				return;
+
 			WBH.WindowsBasedHosting objWebService = new WBH.WindowsBasedHosting();
 			objWebService.Credentials = GetCredentials();
 			XmlDocument myDoc = new XmlDocument();

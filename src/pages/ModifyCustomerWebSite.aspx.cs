@@ -36,15 +36,15 @@ namespace WindowsBasedHostingWebClient.pages
 		
 		
 		/// <summary>
-		/// Static and shared across all sessions. Its value replaces the site name text box on
-		/// every load.
+		/// Kept in the user's session. Its value fills the site name text box when the page is
+		/// first loaded.
 		/// </summary>
-		private static string _siteName = String.Empty;
+		private const string SiteNameKey = "ModifyCustomerWebSite.SiteName";
 
 		public static string SiteName
 		{
-			get { return _siteName; }
-			set { _siteName = value; }
+			get { return HttpContext.Current.Session[SiteNameKey] as string ?? String.Empty; }
+			set { HttpContext.Current.Session[SiteNameKey] = value; }
 		}
 		private void Page_Load(object sender, System.EventArgs e)
 		{
@@ -53,14 +53,17 @@ namespace WindowsBasedHostingWebClient.pages
 			lblDone.InnerText = "";
 			lblMsg.InnerHtml = "";
 
-			if ( _siteName != String.Empty  )
+			if ( !IsPostBack && SiteName != String.Empty  )
 			{
-				txtWebSiteName.Text = _siteName;
+				txtWebSiteName.Text = SiteName;
 			}
 		}
 
 		private void btnSubmit_Click(object sender, EventArgs e)
 		{
+			if (!IsValid)
+				return;
+
 			WBH.WindowsBasedHosting objWebService = new WBH.WindowsBasedHosting();
 			objWebService.Credentials = GetCredentials();
 			XmlDocument myDoc = new XmlDocument();

@@ -35,15 +35,15 @@ namespace WindowsBasedHostingWebClient.pages
 		protected WindowsBasedHostingWebClient.ucontrols.nav NavBarMain;
 
 		/// <summary>
-		/// Static and shared across all sessions. It is a separate field from the one in
+		/// Kept in the user's session. It is a separate value from the one in
 		/// ModifyCustomerWebSite, even though both are called SiteName.
 		/// </summary>
-		private static string _siteName = String.Empty;
+		private const string SiteNameKey = "RemoveUsersFromSharepointSiteRole.SiteName";
 
 		public static string SiteName
 		{
-			get { return _siteName; }
-			set { _siteName = value; }
+			get { return HttpContext.Current.Session[SiteNameKey] as string ?? String.Empty; }
+			set { HttpContext.Current.Session[SiteNameKey] = value; }
 		}
 		private void Page_Load(object sender, System.EventArgs e)
 		{
@@ -52,16 +52,18 @@ namespace WindowsBasedHostingWebClient.pages
 			lblDone.InnerText = "";
 			lblMsg.InnerHtml = "";
 
-			// When a name was stored, it overwrites the site name box on every load, including
-			// postbacks.
-			if ( _siteName != String.Empty  )
+			// When a name was stored, it fills the site name box when the page is first loaded.
+			if ( !IsPostBack && SiteName != String.Empty  )
 			{
-				txtSiteName.Text = _siteName;
+				txtSiteName.Text = SiteName;
 			}
 		}
 
 		private void btnSubmit_Click(object sender, EventArgs e)
 		{
+			if (!IsValid)
+				return;
+
 			WBH.WindowsBasedHosting objWebService = new WBH.WindowsBasedHosting();
 			objWebService.Credentials = GetCredentials();
 			XmlDocument myDoc = new XmlDocument();

@@ -22,7 +22,7 @@ namespace WindowsBasedHostingWebClient.ucontrols
 			}
 			set
 			{
-				drpAlgo.SelectedItem.Text = value;
+				drpAlgo.SelectedIndex = drpAlgo.Items.IndexOf(drpAlgo.Items.FindByText(value));
 			}
 		}
 
@@ -34,7 +34,7 @@ namespace WindowsBasedHostingWebClient.ucontrols
 			}
 			set
 			{
-				drpAlt.SelectedItem.Text = value;
+				drpAlt.SelectedIndex = drpAlt.Items.IndexOf(drpAlt.Items.FindByText(value));
 			}
 		}
 
