@@ -97,7 +97,7 @@ namespace WindowsBasedHostingWebClient.pages
 			#region bind sharepoint sites
 			if (ds != null && ds.Tables[TABLE_SHAREPOINT].Rows.Count > 0)
 			{
-				ucGrid.ShowAddRemovesers = true;
+				ucGrid.ShowAddRemoveUsers = true;
 				ucGrid.ShowEdit = false;
 				ucGrid.DataSource = ds.Tables[TABLE_SHAREPOINT];
 				ucGrid.DataBind();

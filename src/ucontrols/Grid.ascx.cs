@@ -96,7 +96,7 @@ namespace WindowsBasedHostingWebClient.ucontrols
 			}
 		}
 
-		public bool ShowAddRemovesers
+		public bool ShowAddRemoveUsers
 		{
 			get
 			{
