@@ -82,10 +82,10 @@ namespace WindowsBasedHostingWebClient.pages
 			XmlDocument xmlResult = new XmlDocument();
 
 			//make strings for parameter list
-			string strCont, strWEO, strExtInstall;
+			string strCont, strAutoStart, strExtInstall;
 			string strServerLC, strServerBnd, strFactType;
 			strCont = GetContainer(CurrentCustomer,CurrentReseller);
-			strWEO = String.Empty;
+			strAutoStart = String.Empty;
 
 			strExtInstall = "0";
 			
@@ -100,7 +100,7 @@ namespace WindowsBasedHostingWebClient.pages
 
 			//start with the server bindings
 			if (chkAutoStart.Checked)
-				strWEO = "1";
+				strAutoStart = "1";
 			if (chkChangeLogs.Checked)
 				strServerLC = "1";
 
@@ -129,7 +129,7 @@ namespace WindowsBasedHostingWebClient.pages
 				txtWebServerName.Text, txtWebRootShare.Text, 
 				txtWebRootPath.Text, strServerBnd,
 				txtWebSiteName.Text, WindowsBasedHostingWebClient.classes.BasePage.PreferredDC, 
-				strWEO, strExtInstall, txtAnnPword.Text,
+				strAutoStart, strExtInstall, txtAnnPword.Text,
 				strServerLC, txtWebDirectoryName.Text, 
 				txtLogDirectoryName.Text, txtUNCPassword.Text, 
 				strFactType, txtServerComment.Text, 
