@@ -13,7 +13,7 @@ namespace WindowsBasedHostingWebClient.MH {
     [System.Web.Services.WebServiceBindingAttribute(Name="ManagedHostingSoap", Namespace="http://provisioning.microsoft.com/webservices")]
     public class ManagedHosting : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <summary>
-        /// Comment: SOAP client proxy for the hosting provisioning service; each call returns its
+        /// SOAP client proxy for the hosting provisioning service; each call returns its
         /// result plus an error message from the server.
         /// </summary>
         public ManagedHosting() {

@@ -36,7 +36,7 @@ namespace WindowsBasedHostingWebClient.ucontrols
 				}
 			}
 
-			#region display properer controls
+			#region display proper controls
 			WindowsBasedHostingWebClient.classes.User user = (WindowsBasedHostingWebClient.classes.User) Session["User"];
 			switch (user.UserLevel)
 			{
